@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.TestRoom.Enums;
+
+/// <summary>
+/// How a K detail was recognized.
+/// </summary>
+public enum KDetailType
+{
+}

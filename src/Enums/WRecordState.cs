@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.TestRoom.Enums;
+
+/// <summary>
+/// State of a W or K record, and of a W detail.
+/// </summary>
+public enum WRecordState
+{
+}

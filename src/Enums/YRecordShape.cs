@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.TestRoom.Enums;
+
+/// <summary>
+/// Shape of the specimens of a Y record.
+/// </summary>
+public enum YRecordShape
+{
+}

@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.TestRoom.Localization;
+
+/// <summary>
+/// Localization resource of this module; its keys name the module's texts.
+/// </summary>
+public class TestRoomResource
+{
+}
