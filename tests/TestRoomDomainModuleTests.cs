@@ -1,11 +1,8 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.Extensions.Configuration;
-using Microsoft.Extensions.DependencyInjection;
-using Volo.Abp;
 using Volo.Abp.Domain;
 using Xunit;
+using Zalvotia.Ics.TestRoom.EntityFrameworkCore;
 
 namespace Zalvotia.Ics.TestRoom;
 
@@ -14,15 +11,13 @@ public class TestRoomDomainModuleTests
     [Fact]
     public async Task Starts_after_the_modules_it_depends_on()
     {
-        using var application = await AbpApplicationFactory.CreateAsync<TestRoomDomainModule>(options =>
-            options.Services.ReplaceConfiguration(new ConfigurationBuilder()
-                .AddInMemoryCollection(new Dictionary<string, string?> { ["Abp:Telemetry:IsEnabled"] = "false" })
-                .Build()));
-        await application.InitializeAsync();
+        using var application = await TestRoomTestApplication.StartAsync();
 
         var modules = application.Modules.Select(module => module.Type).ToList();
-        Assert.True(modules.IndexOf(typeof(AbpDddDomainModule)) < modules.IndexOf(typeof(TestRoomDomainModule)));
-        Assert.True(modules.IndexOf(typeof(TestRoomDomainSharedModule)) < modules.IndexOf(typeof(TestRoomDomainModule)));
+        var domain = modules.IndexOf(typeof(TestRoomDomainModule));
+        Assert.True(modules.IndexOf(typeof(AbpDddDomainModule)) < domain);
+        Assert.True(modules.IndexOf(typeof(TestRoomDomainSharedModule)) < domain);
+        Assert.True(domain < modules.IndexOf(typeof(TestRoomEntityFrameworkCoreModule)));
         await application.ShutdownAsync();
     }
 }
