@@ -3,7 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
 using Zalvotia.Ics.TestRoom.Clients;
 using Zalvotia.Ics.TestRoom.EntityFrameworkCore;
-using Zalvotia.Ics.TestRoom.Enums;
 using Zalvotia.Ics.TestRoom.Records;
 
 // The host's part: start the module with the appsettings.json beside this program, store a W client
