@@ -9,7 +9,7 @@ namespace Zalvotia.Ics.TestRoom.Records;
 /// <summary>
 /// W试件明细
 /// </summary>
-public class WDetail : Entity<Guid>
+public class WDetail : Entity<Guid>, IMultiTenant
 {
     /// <summary>
     /// 租客Id
@@ -178,8 +178,6 @@ public class WDetail : Entity<Guid>
         string? videoImgUrl
         ) : base(id)
     {
-        // This type does not implement IMultiTenant, so the automatic tenant filter does not apply
-        // to its queries even though TenantId is stored.
         TenantId = tenantId;
         RecordId = recordId;
         SourceId = sourceId;
